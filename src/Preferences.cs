@@ -6,7 +6,7 @@ using Iesi.Collections.Generic;
 using NHibernate;
 using NHibernate.Engine;
 using NHibernate.Mapping;
-using NHibernate.Property;
+using NHibernate.Properties;
 
 namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 {

@@ -4,7 +4,7 @@ using Intuit.Spc.Foundations.Subsystem.DataAccess.Entity;
 using NHibernate;
 using NHibernate.Engine;
 using NHibernate.Mapping;
-using NHibernate.Property;
+using NHibernate.Properties;
 
 namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 {

@@ -1,8 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using Iesi.Collections.Generic;
 using Intuit.Spc.Foundations.SubsystemSpecific.DataAccess.Util.Collection;
-using NHibernate.Property;
+using NHibernate.Properties;
 
 namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 {
@@ -45,6 +46,15 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 			throw new NHibernate.PropertyNotFoundException(type, propertyName);
 		}
 
+		/// <summary>
+		/// The getter and setter are this accessor's own code, not reflection, so NHibernate's
+		/// reflection optimizer cannot stand in for them.
+		/// </summary>
+		public bool CanAccessThroughReflectionOptimizer
+		{
+			get { return false; }
+		}
+
 		private static readonly PreferencesDataGetter sPreferencesDataGetter =
 			new PreferencesDataGetter();
 		private static readonly PreferencesDataSetter sPreferencesDataSetter =
@@ -72,6 +82,12 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 				// The plain set built from the read-only collection is what the ORM reads, which
 				// matches ReturnType. If the collection is null, the result is null.
 				return v != null ? v.ToSpecific() : null;
+			}
+
+			public object GetForInsert(object owner, System.Collections.IDictionary mergeMap,
+				NHibernate.Engine.ISessionImplementor session)
+			{
+				return Get(owner);
 			}
 
 			public MethodInfo Method
