@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences;
@@ -84,9 +85,14 @@ namespace Preferences.Tests
 		}
 
 		[Fact]
-		public void AccessorServesOnlyTheDataSet()
+		public void AccessorGivesBackTheSetItWasHandedAndServesNothingElse()
 		{
 			var accessor = new PreferencesPropertyAccessor();
+			var record = new PreferencesRecord();
+			var set = new HashSet<PreferencesData>();
+			accessor.GetSetter(typeof(PreferencesRecord), "PreferencesDataSet").Set(record, set);
+			Assert.Same(set, accessor.GetGetter(typeof(PreferencesRecord), "PreferencesDataSet").Get(record));
+
 			Assert.Throws<PropertyNotFoundException>(() => accessor.GetGetter(typeof(PreferencesRecord), "PreferencesData"));
 			Assert.Throws<PropertyNotFoundException>(() => accessor.GetSetter(typeof(PreferencesRecord), "PreferencesData"));
 		}
