@@ -34,7 +34,7 @@ namespace Preferences.Tests
 			using (ISession session = mFactory.OpenSession())
 			using (ITransaction transaction = session.BeginTransaction())
 			{
-				session.SaveOrUpdate(record);
+				session.Save(record);
 				transaction.Commit();
 			}
 		}
