@@ -16,7 +16,7 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 		/// This is the only property name the accessor serves. The match is exact, since CompareTo
 		/// returns 0 only for an equal string.
 		/// </summary>
-		private static readonly string PreferencesData = "PreferencesDataSet";
+		private static readonly string PreferencesDataSetPropertyName = "PreferencesDataSet";
 
 		/// <exception cref="NHibernate.PropertyNotFoundException">
 		/// Thrown when the (class, property) pair could not be
@@ -26,7 +26,7 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 		{
 			// The same getter instance is returned for every type, because this accessor handles
 			// only the one property.
-			if (PreferencesData.CompareTo(propertyName) == 0)
+			if (PreferencesDataSetPropertyName.CompareTo(propertyName) == 0)
 				return sPreferencesDataGetter;
 			
 			// Any other property name is rejected, so this accessor can be mapped only to the data
@@ -40,7 +40,7 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 		/// </exception>
 		public ISetter GetSetter(Type type, string propertyName)
 		{
-			if (PreferencesData.CompareTo(propertyName) == 0)
+			if (PreferencesDataSetPropertyName.CompareTo(propertyName) == 0)
 				return sPreferencesDataSetter;
 			
 			throw new NHibernate.PropertyNotFoundException(type, propertyName);
@@ -74,14 +74,13 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 			{
 				// The target must be a Preferences instance, or the cast throws
 				// InvalidCastException.
-				Preferences spcfMtgFieldDependency = (Preferences) target;
-				SpcfDataSetImpl<PreferencesData> v =
+				SpcfDataSetImpl<PreferencesData> dataSet =
 					(SpcfDataSetImpl<PreferencesData>)
-						spcfMtgFieldDependency.PreferencesDataCollection;
+						((Preferences) target).PreferencesDataCollection;
 
 				// The plain set built from the read-only collection is what the ORM reads, which
 				// matches ReturnType. If the collection is null, the result is null.
-				return v != null ? v.ToSpecific() : null;
+				return dataSet != null ? dataSet.ToSpecific() : null;
 			}
 
 			public object GetForInsert(object owner, System.Collections.IDictionary mergeMap,
@@ -115,10 +114,9 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 			
 			public void Set(object target, object value)
 			{
-				Preferences spcfMtgFieldDependency = (Preferences) target;
 				// The set from the ORM is wrapped and then assigned through PreferencesDataSet,
 				// whose setter attaches the element type parameters.
-				spcfMtgFieldDependency.PreferencesDataSet =
+				((Preferences) target).PreferencesDataSet =
 					new SpcfDataSetImpl<PreferencesData>((ISet<PreferencesData>) value);
 			}
 
