@@ -35,7 +35,7 @@ namespace Intuit.Spc.Foundations.SubsystemSpecific.Provider.Preferences
 					// getter casts it straight to int. A null here would make that unboxing cast
 					// throw.
 					if (this == PreferencesTypeId)
-						return (int) 0;
+						return 0;
 					if (this == GlobalIdentityId)
 						return null;
 					if (this == PreferencesRealmId)
